@@ -99,6 +99,10 @@ namespace CEditor
                     //新規作成の場合は、(先にファイル指定を行わせるため)「名前を付けて保存」へ
                     string file = "";
                     file = SaveFile(target.fileName);
+                    if (file.Length == 0)
+                    {
+                        return;
+                    }
                     target.Save(file);
                 }
                 else
