@@ -15,7 +15,8 @@ namespace BrarovexSoftwareCore
         /// </summary>
         public new bool Validate()
         {
-            foreach (DataGridView dgv in this.Controls.OfType<DataGridView>())
+            // 変更のないセル（特に新規行）で EndEdit すると Mono では行が追加されてしまうため、変更時のみ
+            foreach (DataGridView dgv in this.Controls.OfType<DataGridView>().Where(g => g.IsCurrentCellDirty))
             {
                 dgv.EndEdit();
             }
