@@ -381,7 +381,8 @@ namespace CEditor
                     frozenRowIndex = 0;
                 }
                 // 非表示対象の場合はエラー
-                if (!this.DataGridView1[frozenColumnIndex, frozenRowIndex].Displayed)
+                // (Mono では DataGridViewCell.Displayed が常に false のため、セルの表示領域で判定)
+                if (this.DataGridView1.GetCellDisplayRectangle(frozenColumnIndex, frozenRowIndex, false).IsEmpty)
                 {
                     SYTATIAMsg.Info("表示対象外のセルは固定できません");
                     return;
@@ -394,7 +395,7 @@ namespace CEditor
                     this.DataGridView1.Columns[frozenColumnIndex].DividerWidth = 3;
                 }
                 // 行固定
-                if (frozenRowIndex >= 0)
+                if (frozenRowIndex >= 0 && this.DataGridView1.CurrentCell.RowIndex > 0)
                 {
                     this.DataGridView1.Rows[frozenRowIndex].Frozen = true;
                     this.DataGridView1.Rows[frozenRowIndex].DividerHeight = 3;
