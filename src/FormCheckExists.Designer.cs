@@ -118,7 +118,6 @@ namespace CEditor
             this.lstResult.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.lstResult.ItemHeight = 12;
             this.lstResult.Location = new System.Drawing.Point(12, 101);
             this.lstResult.Name = "lstResult";
             this.lstResult.Size = new System.Drawing.Size(498, 220);

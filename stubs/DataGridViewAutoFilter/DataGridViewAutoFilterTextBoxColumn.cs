@@ -1,6 +1,8 @@
 // DataGridViewAutoFilter の代替実装（スタブ）: 元の列部品は入手できないため、FormEditor の使い方から作成。
 // 列ヘッダーのドロップダウンボタンで列の値を選び、グリッドのBindingSourceのFilterで行を絞り込む。
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -19,9 +21,10 @@ namespace DataGridViewAutoFilter
         }
 
         /// <summary>
-        /// ヘッダーのクリックを受け取っているグリッド
+        /// ヘッダーのクリックを受け取っているグリッドと、そのコンテキストメニュー
         /// </summary>
         private DataGridView grid;
+        private ContextMenuStrip gridMenu;
 
         protected override void OnDataGridViewChanged()
         {
@@ -29,11 +32,42 @@ namespace DataGridViewAutoFilter
             if (this.grid != null)
             {
                 this.grid.ColumnHeaderMouseClick -= this.DataGridView_ColumnHeaderMouseClick;
+                this.grid.ContextMenuStripChanged -= this.DataGridView_ContextMenuStripChanged;
             }
             this.grid = this.DataGridView;
             if (this.grid != null)
             {
                 this.grid.ColumnHeaderMouseClick += this.DataGridView_ColumnHeaderMouseClick;
+                this.grid.ContextMenuStripChanged += this.DataGridView_ContextMenuStripChanged;
+            }
+            this.DataGridView_ContextMenuStripChanged(this.grid, EventArgs.Empty);
+        }
+
+        private void DataGridView_ContextMenuStripChanged(object sender, EventArgs e)
+        {
+            if (this.gridMenu != null)
+            {
+                this.gridMenu.Opening -= this.GridMenu_Opening;
+            }
+            this.gridMenu = this.grid == null ? null : this.grid.ContextMenuStrip;
+            if (this.gridMenu != null)
+            {
+                this.gridMenu.Opening += this.GridMenu_Opening;
+            }
+        }
+
+        /// <summary>
+        /// この列のヘッダーの右クリックでは、グリッドのメニューに替えてヘッダーのメニューを表示する
+        /// （Mono の DataGridView はセルのコンテキストメニューを使わず、常にグリッドのメニューを開くため）
+        /// </summary>
+        private void GridMenu_Opening(object sender, CancelEventArgs e)
+        {
+            Point p = this.grid.PointToClient(Cursor.Position);
+            DataGridView.HitTestInfo hit = this.grid.HitTest(p.X, p.Y);
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex == this.Index && this.HeaderCell.ContextMenuStrip != null)
+            {
+                e.Cancel = true;
+                this.HeaderCell.ContextMenuStrip.Show(Cursor.Position);
             }
         }
 
