@@ -278,26 +278,28 @@ namespace CEditor
                 // This is the same form GetActiveEditForm returned above, because both read
                 // ActiveMdiChild.
                 target = this.ActiveMdiChild as FormEditor;
-                FormMask form = new FormMask(target.dt);
-
-                if (form.ShowDialog() == DialogResult.OK)
+                using (FormMask form = new FormMask(target.dt))
                 {
-                    Cursor = Cursors.WaitCursor;
+                    if (form.ShowDialog() == DialogResult.OK)
+                    {
+                        Cursor = Cursors.WaitCursor;
 
-                    //マスク処理実施
-                    Mask mask = new Mask();
-                    // The checkbox state and the display table from the dialog are read after
-                    // ShowDialog returns. They are still available because the form has not been
-                    // disposed.
-                    mask.ExecuteMask(form.chkHeader.Checked, target.dt, form.dtDisplay);
+                        //マスク処理実施
+                        Mask mask = new Mask();
+                        // The checkbox state and the display table from the dialog are read after
+                        // ShowDialog returns. They are still available because the form is
+                        // disposed only at the end of the using block.
+                        mask.ExecuteMask(form.chkHeader.Checked, target.dt, form.dtDisplay);
 
-                    Cursor = Cursors.Default;
-                    SYTATIAMsg.Info("マスクが完了しました");
+                        Cursor = Cursors.Default;
+                        SYTATIAMsg.Info("マスクが完了しました");
 
+                    }
                 }
             }
             catch (Exception ex)
             {
+                Cursor = Cursors.Default;
                 SYTATIAMsg.Err("個人情報マスク押下時にエラー発生", ex);
             }
         }
@@ -490,10 +492,10 @@ namespace CEditor
             {
                 Cursor = Cursors.WaitCursor;
 
-                //表示済みならアクティベートして終える
+                //表示済みならアクティベートして終える(新規作成は毎回開く)
                 foreach (FormEditor form in this.MdiChildren)
                 {
-                    if (form.fileName == filePath)
+                    if (filePath.Length > 0 && form.fileName == filePath)
                     {
                         form.Activate();
                         // The early return still runs the finally block, so the wait cursor is
