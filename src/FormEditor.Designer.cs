@@ -17,6 +17,11 @@ namespace CEditor
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // ファイル変更監視を破棄
+                watcher.Dispose();
+            }
             base.Dispose(disposing);
         }
 

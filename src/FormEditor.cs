@@ -267,7 +267,8 @@ namespace CEditor
                 return;
             }
 
-            // 変更監視開始
+            // 変更監視開始(解除済みの前の監視は破棄)
+            this.watcher.Dispose();
             this.watcher = new System.IO.FileSystemWatcher();
             // 監視対象のパスを設定
             this.watcher.Path = Path.GetDirectoryName(this.fileName);
@@ -590,52 +591,54 @@ namespace CEditor
                 // MessageBoxを出さない関係でValidatedEventを使っていたが、データバインド使用時のみ利用可能
                 this.Validate();
 
-                FormColumnAdd frmCA = new FormColumnAdd(this.dt);
-                if (frmCA.ShowDialog() == DialogResult.OK)
+                using (FormColumnAdd frmCA = new FormColumnAdd(this.dt))
                 {
-
-                    // A new table is built in the order given by the dialog. Columns missing from
-                    // the list are dropped with their data, and renamed columns come back empty
-                    // because they are matched by name.
-                    DataTable dtNew = new DataTable();
-                    foreach (DataRow dr in frmCA.newColumn.Rows)
+                    if (frmCA.ShowDialog() == DialogResult.OK)
                     {
-                        // A blank name is skipped. The same check is applied when the values are
-                        // copied, so blank rows in the dialog create no column.
-                        if (dr[0].ToString() != "")
-                        {
-                            dtNew.Columns.Add(dr[0].ToString());
-                        }
-                    }
 
-                    foreach (DataRow drTarget in this.dt.Rows)
-                    {
-                        DataRow dr = dtNew.NewRow();
-                        foreach (DataRow drNewColumn in frmCA.newColumn.Rows)
+                        // A new table is built in the order given by the dialog. Columns missing from
+                        // the list are dropped with their data, and renamed columns come back empty
+                        // because they are matched by name.
+                        DataTable dtNew = new DataTable();
+                        foreach (DataRow dr in frmCA.newColumn.Rows)
                         {
-                            if (this.dt.Columns.Contains(drNewColumn["列名"].ToString()))
+                            // A blank name is skipped. The same check is applied when the values are
+                            // copied, so blank rows in the dialog create no column.
+                            if (dr[0].ToString() != "")
                             {
-                                // 既存の列の場合はそのまま
-                                dr[drNewColumn["列名"].ToString()] = drTarget[drNewColumn["列名"].ToString()];
-                            }
-                            else if (drNewColumn["列名"].ToString() != "")
-                            {
-                                // DataTable変換元になく後から追加されたカラムは空をセット
-                                dr[drNewColumn["列名"].ToString()] = "";
+                                dtNew.Columns.Add(dr[0].ToString());
                             }
                         }
-                        dtNew.Rows.Add(dr);
 
+                        foreach (DataRow drTarget in this.dt.Rows)
+                        {
+                            DataRow dr = dtNew.NewRow();
+                            foreach (DataRow drNewColumn in frmCA.newColumn.Rows)
+                            {
+                                if (this.dt.Columns.Contains(drNewColumn["列名"].ToString()))
+                                {
+                                    // 既存の列の場合はそのまま
+                                    dr[drNewColumn["列名"].ToString()] = drTarget[drNewColumn["列名"].ToString()];
+                                }
+                                else if (drNewColumn["列名"].ToString() != "")
+                                {
+                                    // DataTable変換元になく後から追加されたカラムは空をセット
+                                    dr[drNewColumn["列名"].ToString()] = "";
+                                }
+                            }
+                            dtNew.Rows.Add(dr);
+
+                        }
+
+                        // The old DataTable is replaced, not changed in place, so the grid must be
+                        // rebuilt and bs re-created against the new table.
+                        this.dt = dtNew;
+
+                        // DataGridView再表示
+                        this.RefreshDataGridView();
                     }
-
-                    // The old DataTable is replaced, not changed in place, so the grid must be
-                    // rebuilt and bs re-created against the new table.
-                    this.dt = dtNew;
-
-                    // DataGridView再表示
-                    this.RefreshDataGridView();
+                    frmCA.Close();
                 }
-                frmCA.Close();
             }
             catch (Exception ex)
             {
