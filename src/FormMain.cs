@@ -97,8 +97,7 @@ namespace CEditor
                 if (target.newFile)
                 {
                     //新規作成の場合は、(先にファイル指定を行わせるため)「名前を付けて保存」へ
-                    string file = "";
-                    file = SaveFile(target.fileName);
+                    string file = SaveFile(target.fileName);
                     if (file.Length == 0)
                     {
                         return;
@@ -152,8 +151,7 @@ namespace CEditor
                 }
 
                 //ファイル名の変更
-                string file = "";
-                file = SaveFile(target.fileName);
+                string file = SaveFile(target.fileName);
                 // SaveFile returns "" when the dialog is cancelled, and nothing is saved in that
                 // case.
                 if (file.Length == 0)
@@ -235,7 +233,7 @@ namespace CEditor
 
             // The search form is shown modeless, so the user can keep working in the editor while
             // it is open.
-            FormSearch form = new FormSearch(this.ActiveMdiChild as FormEditor);
+            FormSearch form = new FormSearch(active);
             form.Show();
         }
 
@@ -275,9 +273,6 @@ namespace CEditor
                     SYTATIAMsg.Warn("CSVファイルが読み込まれていません。");
                     return;
                 }
-                // This is the same form GetActiveEditForm returned above, because both read
-                // ActiveMdiChild.
-                target = this.ActiveMdiChild as FormEditor;
                 using (FormMask form = new FormMask(target.dt))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
