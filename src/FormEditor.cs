@@ -137,12 +137,12 @@ namespace CEditor
             }
 
             // 終端に改行付加
-            bool rmEndLine = true;
-            // Only a .tsv target passes false for rmEndLine. Every other extension, including
+            bool addEndLine = true;
+            // Only a .tsv target passes false for addEndLine. Every other extension, including
             // none, passes true.
             if (Path.GetExtension(newSaveFileName).ToLower() == ".tsv")
             {
-                rmEndLine = false;
+                addEndLine = false;
             }
 
             // ソートとフィルターはいったん解除
@@ -151,7 +151,7 @@ namespace CEditor
 
             // CSVファイル出力
             SYTATIADataTableTool.ConvertDataTableToCsv(this.dt, newSaveFileName, enc, false,
-                this.addDoubleQuotes, rmEndLine);
+                this.addDoubleQuotes, addEndLine);
 
             // 保存後の画面表示ファイル名変数格納
             this.fileName = newSaveFileName;
@@ -532,13 +532,13 @@ namespace CEditor
 
                 // After a delete the selection moves to the row above the deleted one. It stays on
                 // row 0 when the first row was removed.
-                int nextSellRow = selectRow - 1;
-                if (nextSellRow < 0)
+                int nextSelectRow = selectRow - 1;
+                if (nextSelectRow < 0)
                 {
-                    nextSellRow = 0;
+                    nextSelectRow = 0;
                 }
 
-                this.DataGridView1.CurrentCell = this.DataGridView1[0, nextSellRow];
+                this.DataGridView1.CurrentCell = this.DataGridView1[0, nextSelectRow];
 
             }
             catch (Exception ex)
